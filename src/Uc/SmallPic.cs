@@ -77,8 +77,8 @@ namespace MeiNvPinTu.Uc
 
         #region 属性
         /// <summary>
-        /// Shared by every SmallPic, so at most one index is current at a time; 0 means none is
-        /// current.
+        /// Shared by every SmallPic: the SmallPicIndex of the piece selected last, or 0 after a
+        /// clear. Piece 0 has that index too, so only HasSelected tells a piece is selected.
         /// </summary>
         private static int _curSelectIndex;
 
@@ -138,7 +138,7 @@ namespace MeiNvPinTu.Uc
                 }
 
             }
-            if (CurSelectIndex == SmallPicIndex)
+            if (HasSelected && CurSelectIndex == SmallPicIndex)
             {
                 CurSelectIndex = 0;
                 HasSelected = false;
