@@ -122,7 +122,7 @@ namespace MeiNvPinTu
                 switch (r.Next(4))
                 {
                     case 0:
-                        if (index - col > 0 && index - col < row * col && move(PtLine[index - col]))
+                        if (index - col >= 0 && index - col < row * col && move(PtLine[index - col]))
                         {
                             index -= col;
                         }
@@ -136,7 +136,7 @@ namespace MeiNvPinTu
                     case 2:
                         // A neighbour across a row edge passes this bounds test, but move rejects
                         // it because that tile does not border the empty slot.
-                        if (index - 1 > 0 && index - 1 < row * col && move(PtLine[index - 1]))
+                        if (index - 1 >= 0 && index - 1 < row * col && move(PtLine[index - 1]))
                         {
                             index--;
                         }
