@@ -21,7 +21,18 @@ namespace MeiNvPinTu.Tests
         public void SavedProgressIsReadBack()
         {
             Assert.Equal(0, UserSetting.GetSetting().HadPlayPicNum);
-            new UserSetting { HadPlayPicNum = 7, ShowMiddleGrade = true }.SaveSetting();
+            // Saving works from a working folder the player may not write to, as a player
+            // without administrator rights may not write to the root of C:.
+            string workingFolder = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = "/proc";
+            try
+            {
+                new UserSetting { HadPlayPicNum = 7, ShowMiddleGrade = true }.SaveSetting();
+            }
+            finally
+            {
+                Environment.CurrentDirectory = workingFolder;
+            }
             Assert.Equal(6, new FileInfo(UserSetting.ConfigPath).Length);
             UserSetting read = UserSetting.GetSetting();
             Assert.Equal(7, read.HadPlayPicNum);

@@ -6,8 +6,8 @@ namespace MeiNvPinTu.Model
     [Serializable]
     public class UserSetting
     {
-        //设置文件的路径名
-        public const string ConfigPath = @"C:\win1.0.ldl";
+        //设置文件的路径名，放在当前用户的应用程序数据文件夹里，普通用户也能写入
+        public static readonly string ConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "win1.0.ldl");
 
         private int hadPlayPicNum;
         /// <summary>
@@ -45,6 +45,7 @@ namespace MeiNvPinTu.Model
         /// </summary>
         public void SaveSetting()
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(ConfigPath));
             // FileMode.Create truncates any existing file, so each save replaces all stored
             // progress.
             using (FileStream fs = new FileStream(ConfigPath, FileMode.Create))
