@@ -29,6 +29,21 @@ namespace MeiNvPinTu
         public void RefPicture()
         {
             HadTongGuan = false;
+            //释放上一局的小图片和切好的图
+            if (pics != null)
+            {
+                foreach (SmallPic sm in pics)
+                {
+                    sm.Dispose();
+                }
+            }
+            if (imgs != null)
+            {
+                foreach (Image img in imgs)
+                {
+                    img.Dispose();
+                }
+            }
             // InitPics adds the tiles in order, so each tile's child index in the panel starts
             // equal to its position.
             pnl_Main.Controls.Clear();

@@ -31,6 +31,13 @@ namespace MeiNvPinTu
 
         void RefAllPictures()
         {
+            //释放上次的图片框和它们的图片
+            for (int i = Flp_初级.Controls.Count - 1; i >= 0; i--)
+            {
+                PictureBox old = Flp_初级.Controls[i] as PictureBox;
+                old.Image.Dispose();
+                old.Dispose();
+            }
             Flp_初级.Controls.Clear();
             Image zheDang = Resources.初级_遮挡;
             var imgs = new List<Image>();
@@ -74,6 +81,7 @@ namespace MeiNvPinTu
             for (int i = GameSetting.HadPlayPicNum + 1; i < Flp_初级.Controls.Count; i++)
             {
                 PictureBox pic = Flp_初级.Controls[i] as PictureBox;
+                pic.Image.Dispose();
                 pic.Image = zheDang;
                 pic.Enabled = false;
             }
