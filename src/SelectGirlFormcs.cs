@@ -58,9 +58,8 @@ namespace MeiNvPinTu
             imgs.Add(Resources.初级_15);
             for (int i = 0; i < imgs.Count; i++)
             {
-                Image img = imgs[i];
                 var pic = new PictureBox();
-                pic.Image = img;
+                pic.Image = imgs[i];
                 pic.Height = Flp_初级.Height - 1;
                 // Each thumbnail gets an equal share of the panel width; at the designed 850
                 // pixels and 15 pictures that is 56 each.
